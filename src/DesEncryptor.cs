@@ -7,13 +7,13 @@ namespace ClassLibrary1
 {
     public class DesEncryptor
     {
-        public static string sysclass (string int1, string gui)
+        public static string sysclass (string text, string token)
         {
-            if (ifstring(gui,"GUARD_TOKEN"))
+            if (ifstring(token,"GUARD_TOKEN"))
             {
                 throw new Exception ("引用DLL链接库出现致命错误,请将此信息反馈给程相关管理人员！");
             }
-            return DESEncrypt (int1 + "ac", "CHANGEME");
+            return DESEncrypt (text + "ac", "CHANGEME");
         }
         
         public static string DESEncrypt (string EncryptString, string EncryptKey)
