@@ -30,14 +30,14 @@ namespace ClassLibrary1
             {
                 throw new Exception ("引用DLL链接库出现致命错误,请将此信息反馈给程相关管理人员！");
             }
-            byte[] numArray = new byte[] { 18, 52, 86, 120, 144, 171, 205, 239 };
+            byte[] iv = new byte[] { 18, 52, 86, 120, 144, 171, 205, 239 };
             string str = "";
             DESCryptoServiceProvider dESCryptoServiceProvider = new DESCryptoServiceProvider ();
             try
             {
                 byte[] bytes = Encoding.Default.GetBytes (EncryptString);
                 MemoryStream memoryStream = new MemoryStream ();
-                CryptoStream cryptoStream = new CryptoStream (memoryStream, dESCryptoServiceProvider.CreateEncryptor (Encoding.Default.GetBytes (EncryptKey), numArray), CryptoStreamMode.Write);
+                CryptoStream cryptoStream = new CryptoStream (memoryStream, dESCryptoServiceProvider.CreateEncryptor (Encoding.Default.GetBytes (EncryptKey), iv), CryptoStreamMode.Write);
                 cryptoStream.Write (bytes, 0, bytes.Length);
                 cryptoStream.FlushFinalBlock ();
                 str = Convert.ToBase64String (memoryStream.ToArray ());
